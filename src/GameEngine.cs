@@ -456,7 +456,11 @@ public partial class GameEngine : MonoBehaviour{
 	}
 	
 	public void ResetBgPowerGenFlags() {
-		
+		for (int i = 0;i < row;i++) {
+			for (int j = 0;j < colum;j++) {
+				_backgroundPowerGenThisRoundFlag[i,j] = false;
+			}
+		}
 	}
 	
 	

@@ -46,7 +46,7 @@ public partial class StageData
     /// Developer tool. It writes the text of a switch statement for stages 1 to MapPanel.STAGE_NUM
     /// into a file under Application.dataPath. Each case assigns that stage's board and only the
     /// overlays that exist as fields, which is the shape the switch in GetStageDataArray follows.
-    /// The output assigns to _tempData and is not compiled by this method.
+    /// The output is not compiled by this method.
     /// </summary>
     public void GetStageDataArrayEx()
     {
@@ -81,7 +81,7 @@ public partial class StageData
             sw.WriteLine("                case " + i + ":");
             // The board line is written for every stage without checking that the field exists.
             // Only the overlay lines below are conditional.
-            sw.WriteLine("                    _tempData = stage" + i + "Data;");
+            sw.WriteLine("                    data = stage" + i + "Data;");
 
             // Type.GetField(string) finds public fields only. An overlay declared as non-public,
             // or with a different spelling or case, is left out of the output, and that stage then
@@ -2060,6 +2060,7 @@ public partial class StageData
 
             case 463:
                 data = stage463Data;
+                _dataColor = stage463ColorMuskData;
                 _dataPao = stage463PaoData;
                 _dataChain = stage463ChainData;
                 break;

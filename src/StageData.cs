@@ -751,7 +751,7 @@ public partial class StageData
 	public int[,] stage464VolutionData;
 	public int[,] stage464ChainData;
 	public int[,] stage463Data;
-	public int[,] stage463ColorData;
+	public int[,] stage463ColorMuskData;
 	public int[,] stage463PaoData;
 	public int[,] stage463ChainData;
 	public int[,] stage462Data;
@@ -1259,8 +1259,9 @@ public partial class StageData
 	public int[,] stage2Data;
 	public int[,] stage1Data;
 	/// <summary>
-	/// outputStageArray starts false and convertFileName starts null until assigned.
+	/// outputStageArray starts false. convertFileName is the file GetStageDataArrayEx writes
+	/// under Application.dataPath.
 	/// </summary>
 	private bool outputStageArray;
-	private string convertFileName;
+	private string convertFileName = "StageDataArray.txt";
 }
