@@ -20,10 +20,14 @@ public class Program {
 		return engine;
 	}
 	
-	public static void Main(string[] args) {
-		BuildScene(int.Parse(args[0]), args.Length > 1 && bool.Parse(args[1]));
+	public static void RunFrames() {
 		do {
 			MonoBehaviour.RunFrame();
 		} while (MonoBehaviour.AnyCoroutineRunning());
+	}
+	
+	public static void Main(string[] args) {
+		BuildScene(int.Parse(args[0]), args.Length > 1 && bool.Parse(args[1]));
+		RunFrames();
 	}
 }

@@ -153,7 +153,7 @@ public class GameEngineTests {
 		
 		engine.ChangeBgToPower(5, 4, second, 2);
 		Assert.Equal(0, ClearedOnBoard(engine));
-		TestScene.RunFrames();
+		Program.RunFrames();
 		
 		int a = (ax1 - ax0 + 1) * (ay1 - ay0 + 1);
 		int b = (bx1 - bx0 + 1) * (by1 - by0 + 1);
@@ -169,7 +169,7 @@ public class GameEngineTests {
 		engine.ChangeBgToPower(5, 4, Destroy5, 1);
 		
 		engine.ChangeBgToPower(5, 4, Destroy5, 1);
-		TestScene.RunFrames();
+		Program.RunFrames();
 		
 		Assert.Equal(engine.row * engine.colum, ClearedOnBoard(engine));
 	}
@@ -208,7 +208,7 @@ public class GameEngineTests {
 		// Both in one frame: each clear keeps the colour it was started with.
 		engine.DestroyCubeByPower(5, 4);
 		engine.DestroyCubeByPower(6, 6);
-		TestScene.RunFrames();
+		Program.RunFrames();
 		
 		Assert.Equal(0, engine._cubeType[1, 1]);
 		Assert.Equal(0, engine._cubeType[2, 2]);

@@ -25,10 +25,4 @@ public static class TestScene {
 		MonoBehaviour.RunFrame();
 		return engine;
 	}
-	
-	public static void RunFrames() {
-		do {
-			MonoBehaviour.RunFrame();
-		} while (MonoBehaviour.AnyCoroutineRunning());
-	}
 }
