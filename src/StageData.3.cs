@@ -304,8 +304,8 @@ public partial class StageData
 		int ballsTotal = 0;
 		this._data = this.GetStageDataArray(stage);
 		// Auto generation reads the gather types from the table just loaded, so _data must be
-		// assigned first.
-		if (GameEngine.GetInstance().AutoGenerateLevelData) {
+		// assigned first. A stage with no table is not generated and gets the defaults below.
+		if (GameEngine.GetInstance().AutoGenerateLevelData && this._data != null) {
 			this.GetStageDataAutoGen(stage, this.GetGatherType(1), this.GetGatherType(2), this.GetGatherType(3), this.GetGatherType(4));
 		}
 		// The layer copies run before the null check, so the caller's layer arrays are filled even

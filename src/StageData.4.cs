@@ -427,7 +427,7 @@ public partial class StageData {
 			return 0;
 		}
 
-		for (int row = 0; row < BACKGROUND_MUSHROOM_4; row++) {
+		for (int row = 0; row < GetStageRow(); row++) {
 			for (int colum = 0; colum < 9; colum++) {
 				if (_data[row,colum] == 1
 					|| _data[row,colum] == 8

@@ -77,6 +77,9 @@ public class StageDataTests {
 				Assert.NotEqual(0, engine._cubeType[i, j]);
 			}
 		}
+		// Nor is one generated.
+		engine = TestScene.Start(471, null, true);
+		Assert.Equal(5, engine._cubeTypeCount);
 	}
 	
 	[Fact]
@@ -205,6 +208,13 @@ public class StageDataTests {
 		TestScene.Start(32, TestScene.Table(), false);
 		Assert.False(data.HaveWasher() || data.HaveSoap() || data.HaveUFO() || data.HaveCandyBox()
 		             || data.HaveMushroom45() || data.HaveBombChain() || data.HaveEggyPot());
+		
+		// A board of 9 rows: the moves of 9 in the header row below it are no wall.
+		table = new int[12, 9];
+		table[0, 0] = StageData.BACKGROUND_WALL;
+		table[9, 1] = 9;
+		TestScene.Start(32, table, false);
+		Assert.Equal(1, data.GetStageWallNum());
 	}
 	
 	[Fact]
