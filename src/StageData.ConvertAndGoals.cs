@@ -57,32 +57,32 @@ public partial class StageData
 			return BACKGROUND_MUSHROOM_2_MUD_3;
 		if (t == BACKGROUND_MUSHROOM_2_MUD_3)
 			return BACKGROUND_MUSHROOM_3_MUD_4;
-		if (t == 21)
+		if (t == BACKGROUND_MUD_4)
 			return BACKGROUND_BLANK_TRAPPED_INMUD_FRUIT;
 		if (t == BACKGROUND_BLANK_TRAPPED_INMUD_FRUIT)
-			return 15;
-		if (t == 15)
+			return BACKGROUND_BLANK_NO_CUBE_MUD_2;
+		if (t == BACKGROUND_BLANK_NO_CUBE_MUD_2)
 			return BACKGROUND_FRUIT_ENEMY_1;
 		if (t == BACKGROUND_FRUIT_ENEMY_1)
-			return 16;
-		if (t == 16)
-			return 19;
-		if (t == 19)
-			return 9;
+			return BACKGROUND_BLANK_NO_CUBE_MUD_3;
+		if (t == BACKGROUND_BLANK_NO_CUBE_MUD_3)
+			return BACKGROUND_MUD_2;
+		if (t == BACKGROUND_MUD_2)
+			return BACKGROUND_MUSHROOM_2;
 		if (t == BACKGROUND_MUSHROOM_5)
 			return BACKGROUND_BLANK_TRAPPED_FRUIT;
 		if (t == BACKGROUND_BLANK_TRAPPED_FRUIT)
-			return 14;
-		if (t == 14)
+			return BACKGROUND_BLANK_NO_CUBE_MUD_1;
+		if (t == BACKGROUND_BLANK_NO_CUBE_MUD_1)
 			return BACKGROUND_FRUIT_ENEMY_2;
 		if (t == BACKGROUND_FRUIT_ENEMY_2)
 			return BACKGROUND_BLANK_NO_CUBE_MUD_4;
 		if (t == BACKGROUND_BLANK_NO_CUBE_MUD_4)
-			return 20;
-		if (t == 20)
+			return BACKGROUND_MUD_3;
+		if (t == BACKGROUND_MUD_3)
 			return BACKGROUND_MUSHROOM_3;
 		if (t == BACKGROUND_MUSHROOM_3)
-			return 18;
+			return BACKGROUND_MUD_1;
 		if (t == BACKGROUND_MUSHROOM_4)
 			return BACKGROUND_BLANK_NO_CUBE;
 		if (t == BACKGROUND_BLANK_NO_CUBE)
@@ -336,8 +336,8 @@ public partial class StageData
 				targetData[iRow2, iColum2] = this._data[iRow2, iColum2];
 				// The return value counts board cells holding any of these codes;
 				// GetMushroomTarget uses a wider set.
-				if (this._data[iRow2, iColum2] == 1 || 
-					this._data[iRow2, iColum2] == 8 || this._data[iRow2, iColum2] == 9 || 
+				if (this._data[iRow2, iColum2] == BACKGROUND_WALL || 
+					this._data[iRow2, iColum2] == BACKGROUND_MUSHROOM_1 || this._data[iRow2, iColum2] == BACKGROUND_MUSHROOM_2 || 
 					this._data[iRow2, iColum2] == BACKGROUND_MUSHROOM_3 || this._data[iRow2, iColum2] == BACKGROUND_MUSHROOM_4 || this._data[iRow2, iColum2] == BACKGROUND_MUSHROOM_5 || 
 					this._data[iRow2, iColum2] == BACKGROUND_SUN)
 				{
@@ -519,17 +519,18 @@ public partial class StageData
 	}
 	
 	/// <summary>
-	/// One cell can add up to three. It counts once for a board code or chain layer value of 3-7,
-	/// once for a code in the CHAIN_1_MUD_1 to CHAIN_5_MUD_4 range, and once for the BUG_CHAIN
-	/// range. The ranges assume those constants are numbered without gaps.
+	/// One cell can add up to three. It counts once for a CHAIN_1..5 or CUBE6_CHAIN board code or a
+	/// CHAIN_1..5 chain layer value, once for a code in the CHAIN_1_MUD_1 to CHAIN_5_MUD_4 range,
+	/// and once for the BUG_CHAIN range. The ranges assume those constants are numbered without
+	/// gaps.
 	/// </summary>
 	public int GetChainedTarget() {
 		int target = 0;
 		for (int iRow = 0; iRow < this.GetStageRow(); iRow++) {
 			for (int iColumn = 0; iColumn < GameEngine.GetInstance().colum; iColumn++) {
-				if (this._data[iRow , iColumn] == 3 || this._data[iRow , iColumn] == 4 || this._data[iRow , iColumn] == 5 || this._data[iRow , iColumn] == 6 
-					|| this._data[iRow , iColumn] == 7 || this._data[iRow , iColumn] == 659 || this._data[iRow , iColumn] == 659 || this._data[iRow , iColumn] == 659 || this._data[iRow , iColumn] == 659 || this._data[iRow , iColumn] == 659 
-					|| this._dataChain[iRow , iColumn] == 3 || this._dataChain[iRow , iColumn] == 4 || this._dataChain[iRow , iColumn] == 5 || this._dataChain[iRow , iColumn] == 6 || this._dataChain[iRow , iColumn] == 7)
+				if (this._data[iRow , iColumn] == BACKGROUND_CHAIN_1 || this._data[iRow , iColumn] == BACKGROUND_CHAIN_2 || this._data[iRow , iColumn] == BACKGROUND_CHAIN_3 || this._data[iRow , iColumn] == BACKGROUND_CHAIN_4 
+					|| this._data[iRow , iColumn] == BACKGROUND_CHAIN_5 || this._data[iRow , iColumn] == BACKGROUND_CUBE6_CHAIN_1 || this._data[iRow , iColumn] == BACKGROUND_CUBE6_CHAIN_2 || this._data[iRow , iColumn] == BACKGROUND_CUBE6_CHAIN_3 || this._data[iRow , iColumn] == BACKGROUND_CUBE6_CHAIN_4 || this._data[iRow , iColumn] == BACKGROUND_CUBE6_CHAIN_5 
+					|| this._dataChain[iRow , iColumn] == BACKGROUND_CHAIN_1 || this._dataChain[iRow , iColumn] == BACKGROUND_CHAIN_2 || this._dataChain[iRow , iColumn] == BACKGROUND_CHAIN_3 || this._dataChain[iRow , iColumn] == BACKGROUND_CHAIN_4 || this._dataChain[iRow , iColumn] == BACKGROUND_CHAIN_5)
 				{
 					target++;
 				}
@@ -569,8 +570,8 @@ public partial class StageData
 		{
 			for (int iColumn = 0; iColumn < GameEngine.GetInstance().colum; iColumn++)
 			{
-				if (_data[iRow, iColumn] == 8 || 
-					_data[iRow, iColumn] == 9 || 
+				if (_data[iRow, iColumn] == BACKGROUND_MUSHROOM_1 || 
+					_data[iRow, iColumn] == BACKGROUND_MUSHROOM_2 || 
 					_data[iRow, iColumn] == BACKGROUND_MUSHROOM_3 || 
 					_data[iRow, iColumn] == BACKGROUND_MUSHROOM_4 || 
 					_data[iRow, iColumn] == BACKGROUND_MUSHROOM_5 || 

@@ -11,13 +11,13 @@ public partial class StageData {
 			// The width comes from the engine, not from the grid, so the engine's column count
 			// must not exceed the second dimension of _data, or the indexing throws.
 			for (int colum = 0; colum < GameEngine.GetInstance ().colum; colum++) {
-				// && binds tighter than ||, so each 18-to-21 range test stays grouped on its own.
-				// The whole test is one if, so a cell counts once even when both _data and
+				// && binds tighter than ||, so each MUD_1-to-MUD_4 range test stays grouped on its
+				// own. The whole test is one if, so a cell counts once even when both _data and
 				// _dataMud match.
-				if (_data [row, colum] >= 18 && _data [row, colum] <= 21
-				    || _data [row, colum] == 14
-				    || _data [row, colum] == 15
-				    || _data [row, colum] == 16
+				if (_data [row, colum] >= BACKGROUND_MUD_1 && _data [row, colum] <= BACKGROUND_MUD_4
+				    || _data [row, colum] == BACKGROUND_BLANK_NO_CUBE_MUD_1
+				    || _data [row, colum] == BACKGROUND_BLANK_NO_CUBE_MUD_2
+				    || _data [row, colum] == BACKGROUND_BLANK_NO_CUBE_MUD_3
 				    || _data [row, colum] == BACKGROUND_BLANK_NO_CUBE_MUD_4
 				    || _data [row, colum] == BACKGROUND_BUG_MUD_1
 				    || _data [row, colum] == BACKGROUND_BUG_MUD_2
@@ -121,7 +121,7 @@ public partial class StageData {
 				    || _data [row, colum] == BACKGROUND_KEY_CLOUD_CHAIN_3_MUD_2
 				    || _data [row, colum] == BACKGROUND_KEY_CLOUD_CHAIN_3_MUD_3
 				    || _data [row, colum] == BACKGROUND_KEY_CLOUD_CHAIN_3_MUD_4
-                    || _dataMud[row, colum] >= 18 && _dataMud[row, colum] <= 21)
+                    || _dataMud[row, colum] >= BACKGROUND_MUD_1 && _dataMud[row, colum] <= BACKGROUND_MUD_4)
 
 
 				{
@@ -265,9 +265,9 @@ public partial class StageData {
 		int result = 0;
 		for (int row = 0; row < GetStageRow(); row++) {
 			for (int colum = 0; colum < GameEngine.GetInstance ().colum; colum++) {
-				// This count reads only the separate _dataPao layer and takes values 18 to 21
-				// inclusive. _data is not consulted here.
-				if (_dataPao [row, colum] >= 18 && _dataPao [row, colum] <= 21) {
+				// This count reads only the separate _dataPao layer and takes values FRAME_PAO_1 to
+				// FRAME_PAO_4 inclusive. _data is not consulted here.
+				if (_dataPao [row, colum] >= FRAME_PAO_1 && _dataPao [row, colum] <= FRAME_PAO_4) {
 					result++;
 				}
 			}
@@ -429,9 +429,9 @@ public partial class StageData {
 
 		for (int row = 0; row < GetStageRow(); row++) {
 			for (int colum = 0; colum < 9; colum++) {
-				if (_data[row,colum] == 1
-					|| _data[row,colum] == 8
-					|| _data[row,colum] == 9
+				if (_data[row,colum] == BACKGROUND_WALL
+					|| _data[row,colum] == BACKGROUND_MUSHROOM_1
+					|| _data[row,colum] == BACKGROUND_MUSHROOM_2
 					|| _data[row,colum] == BACKGROUND_MUSHROOM_3
 					|| _data[row,colum] == BACKGROUND_MUSHROOM_4
 					|| _data[row,colum] == BACKGROUND_MUSHROOM_5
@@ -446,20 +446,20 @@ public partial class StageData {
 
 	public int GetToppestRow(){
 		// This scans downward from the highest stage row. The first row holding any cell other
-		// than 1 or BACKGROUND_SUN is returned.
+		// than BACKGROUND_WALL or BACKGROUND_SUN is returned.
 		for (int row = GetStageRow() - 1; row >= 0; row--) {
 			// The columns come from the grid here, not from the engine, so every column of a row
 			// is tested.
 			for (int colum = 0; colum < GetStageColum(); colum++) {
-				if (_data [row, colum] != 1
+				if (_data [row, colum] != BACKGROUND_WALL
 					&& _data [row, colum] != BACKGROUND_SUN) {
 					return row;
 				}
 			}
 		}
 
-		// This is reached when every stage cell is 1 or sun. With a null grid GetStageRow is 0, so
-		// this returns -1.
+		// This is reached when every stage cell is a wall or sun. With a null grid GetStageRow is 0,
+		// so this returns -1.
 		return GetStageRow() - 1;
 	}
 
@@ -467,7 +467,7 @@ public partial class StageData {
 		// This scans upward from row 0 with the same test as GetToppestRow.
 		for (int row = 0; row < GetStageRow(); row++) {
 			for (int colum = 0; colum < GetStageColum(); colum++) {
-				if (_data [row, colum] != 1
+				if (_data [row, colum] != BACKGROUND_WALL
 					&& _data [row, colum] != BACKGROUND_SUN) {
 					return row;
 				}
