@@ -138,9 +138,9 @@ public partial class StageData
 				int a = this.ConvertSingle(this._data[iRow, iColum]);
 				// The padding before smaller values only lines up the columns of the emitted text;
 				// the values are unaffected.
-				if (a < BACKGROUND_MUSHROOM_3)
+				if (a < 10)
 					sw.Write(" ");
-				else if (a < BACKGROUND_CLOUD_WALL_1_MUD_2)
+				else if (a < 100)
 					sw.Write(" ");
 				sw.Write(a);
 				if (iColum < this.GetStageColum() - 1)
@@ -149,62 +149,62 @@ public partial class StageData
 			sw.WriteLine("},");
 		}		
 		
-		int iRow2 = this.GetStageRow();
+		int iExtraRow = this.GetStageRow();
 		sw.Write("        {");
-		for (int iColum2 = 0; iColum2 < this.GetStageColum(); iColum2++) {
-			if (iColum2 >= 4) {
+		for (int iColum = 0; iColum < this.GetStageColum(); iColum++) {
+			if (iColum >= 4) {
 				// Column 4 holds the count for gather slot 1, whose type sits in column 1 two rows
 				// down, so column c pairs with type column c - 3. The type is read before it is
 				// renumbered, because the goal row is written later.
-				int a = this.ConvertGatherNum(this._data[iRow2, iColum2], this._data[iRow2 + 2, iColum2 - 3]);
-				if (a < BACKGROUND_MUSHROOM_3)
+				int a = this.ConvertGatherNum(this._data[iExtraRow, iColum], this._data[iExtraRow + 2, iColum - 3]);
+				if (a < 10)
 					sw.Write(" ");
-				else if (a < BACKGROUND_CLOUD_WALL_1_MUD_2)
+				else if (a < 100)
 					sw.Write(" ");
 				sw.Write(a);
 			}
 			else {
-				if (this._data[iRow2, iColum2] < BACKGROUND_MUSHROOM_3)
+				if (this._data[iExtraRow, iColum] < 10)
 					sw.Write(" ");
-				else if (this._data[iRow2, iColum2] < BACKGROUND_CLOUD_WALL_1_MUD_2)
+				else if (this._data[iExtraRow, iColum] < 100)
 					sw.Write(" ");
-				sw.Write(this._data[iRow2, iColum2]);
+				sw.Write(this._data[iExtraRow, iColum]);
 			}
-			if (iColum2 < this.GetStageColum() - 1)
+			if (iColum < this.GetStageColum() - 1)
 				sw.Write(",");
 		}
 		sw.WriteLine("},");	
-		iRow2++;
+		iExtraRow++;
 
 		sw.Write("        {");	
-		for (int iColum3 = 0; iColum3 < this.GetStageColum(); iColum3++) {
-			if (this._data[iRow2, iColum3] < BACKGROUND_MUSHROOM_3)
+		for (int iColum = 0; iColum < this.GetStageColum(); iColum++) {
+			if (this._data[iExtraRow, iColum] < 10)
 				sw.Write(" ");
-			else if (this._data[iRow2, iColum3] < BACKGROUND_CLOUD_WALL_1_MUD_2)
+			else if (this._data[iExtraRow, iColum] < 100)
 				sw.Write(" ");
-			sw.Write(this._data[iRow2, iColum3]);
-			if (iColum3 < this.GetStageColum() - 1)
+			sw.Write(this._data[iExtraRow, iColum]);
+			if (iColum < this.GetStageColum() - 1)
 				sw.Write(",");
 		}
 		sw.WriteLine("},");	
-		iRow2++;
+		iExtraRow++;
 		
 		sw.Write("        {");	
-		for (int iColum4 = 0; iColum4 < this.GetStageColum(); iColum4++) {
+		for (int iColum = 0; iColum < this.GetStageColum(); iColum++) {
 			// Column 0 of the goal row is the cube type count read by GetStageData, not a piece
 			// code, so it is not renumbered.
-			if (iColum4 == 0) {
-				if (this._data[iRow2, iColum4] < BACKGROUND_MUSHROOM_3)
+			if (iColum == 0) {
+				if (this._data[iExtraRow, iColum] < 10)
 					sw.Write(" ");
-				sw.Write(this._data[iRow2, iColum4]);
+				sw.Write(this._data[iExtraRow, iColum]);
 			}
 			else {
-				int a = this.ConvertSingleTarget(this._data[iRow2, iColum4]);
-				if (a < BACKGROUND_MUSHROOM_3)
+				int a = this.ConvertSingleTarget(this._data[iExtraRow, iColum]);
+				if (a < 10)
 					sw.Write(" ");
 				sw.Write(a);
 			}
-			if (iColum4 < this.GetStageColum() - 1)
+			if (iColum < this.GetStageColum() - 1)
 				sw.Write(",");
 		}
 		sw.WriteLine("}");					
@@ -224,9 +224,9 @@ public partial class StageData
 			sw.Write("        {");	
 			for (int iColum = 0; iColum < this.GetStageColum(); iColum++) {
 				int a = this._data[iRow, iColum];
-				if (a < BACKGROUND_MUSHROOM_3)
+				if (a < 10)
 					sw.Write("  ");
-				else if (a < BACKGROUND_CLOUD_WALL_1_MUD_2)
+				else if (a < 100)
 					sw.Write(" ");
 				sw.Write(a);
 				if (iColum < this.GetStageColum() - 1)
@@ -235,51 +235,51 @@ public partial class StageData
 			sw.WriteLine("},");
 		}		
 		
-		int iRow2 = this.GetStageRow();
+		int iExtraRow = this.GetStageRow();
 		sw.Write("        {");
-		for (int iColum2 = 0; iColum2 < this.GetStageColum(); iColum2++) {
-			if (iColum2 >= 4) {
-				int a = this._data[iRow2, iColum2];
-				if (a < BACKGROUND_MUSHROOM_3)
+		for (int iColum = 0; iColum < this.GetStageColum(); iColum++) {
+			if (iColum >= 4) {
+				int a = this._data[iExtraRow, iColum];
+				if (a < 10)
 					sw.Write(" ");
 				sw.Write(a);
 			}
 			else {
-				if (this._data[iRow2, iColum2] < BACKGROUND_MUSHROOM_3)
+				if (this._data[iExtraRow, iColum] < 10)
 					sw.Write(" ");
-				sw.Write(this._data[iRow2, iColum2]);
+				sw.Write(this._data[iExtraRow, iColum]);
 			}
-			if (iColum2 < this.GetStageColum() - 1)
+			if (iColum < this.GetStageColum() - 1)
 				sw.Write(",");
 		}
 		sw.WriteLine("},");	
-		iRow2++;
+		iExtraRow++;
 
 		sw.Write("        {");	
-		for (int iColum3 = 0; iColum3 < this.GetStageColum(); iColum3++) {
-			if (this._data[iRow2, iColum3] < BACKGROUND_MUSHROOM_3)
+		for (int iColum = 0; iColum < this.GetStageColum(); iColum++) {
+			if (this._data[iExtraRow, iColum] < 10)
 				sw.Write(" ");
-			sw.Write(this._data[iRow2, iColum3]);
-			if (iColum3 < this.GetStageColum() - 1)
+			sw.Write(this._data[iExtraRow, iColum]);
+			if (iColum < this.GetStageColum() - 1)
 				sw.Write(",");
 		}
 		sw.WriteLine("},");	
-		iRow2++;
+		iExtraRow++;
 		
 		sw.Write("        {");	
-		for (int iColum4 = 0; iColum4 < this.GetStageColum(); iColum4++) {
-			if (iColum4 == 0) {
-				if (this._data[iRow2, iColum4] < BACKGROUND_MUSHROOM_3)
+		for (int iColum = 0; iColum < this.GetStageColum(); iColum++) {
+			if (iColum == 0) {
+				if (this._data[iExtraRow, iColum] < 10)
 					sw.Write(" ");
-				sw.Write(this._data[iRow2, iColum4]);
+				sw.Write(this._data[iExtraRow, iColum]);
 			}
 			else {
-				int a = this._data[iRow2, iColum4];
-				if (a < BACKGROUND_MUSHROOM_3)
+				int a = this._data[iExtraRow, iColum];
+				if (a < 10)
 					sw.Write(" ");
 				sw.Write(a);
 			}
-			if (iColum4 < this.GetStageColum() - 1)
+			if (iColum < this.GetStageColum() - 1)
 				sw.Write(",");
 		}
 		sw.WriteLine("}");					
@@ -331,15 +331,15 @@ public partial class StageData
 			cubeTypeCount = 5;
 			return 0;
 		}
-		for (int iRow2 = 0; iRow2 < this.GetStageRow(); iRow2++) {
-			for (int iColum2 = 0; iColum2 < this.GetStageColum(); iColum2++) {
-				targetData[iRow2, iColum2] = this._data[iRow2, iColum2];
+		for (int iRow = 0; iRow < this.GetStageRow(); iRow++) {
+			for (int iColum = 0; iColum < this.GetStageColum(); iColum++) {
+				targetData[iRow, iColum] = this._data[iRow, iColum];
 				// The return value counts board cells holding any of these codes;
 				// GetMushroomTarget uses a wider set.
-				if (this._data[iRow2, iColum2] == BACKGROUND_WALL || 
-					this._data[iRow2, iColum2] == BACKGROUND_MUSHROOM_1 || this._data[iRow2, iColum2] == BACKGROUND_MUSHROOM_2 || 
-					this._data[iRow2, iColum2] == BACKGROUND_MUSHROOM_3 || this._data[iRow2, iColum2] == BACKGROUND_MUSHROOM_4 || this._data[iRow2, iColum2] == BACKGROUND_MUSHROOM_5 || 
-					this._data[iRow2, iColum2] == BACKGROUND_SUN)
+				if (this._data[iRow, iColum] == BACKGROUND_WALL || 
+					this._data[iRow, iColum] == BACKGROUND_MUSHROOM_1 || this._data[iRow, iColum] == BACKGROUND_MUSHROOM_2 || 
+					this._data[iRow, iColum] == BACKGROUND_MUSHROOM_3 || this._data[iRow, iColum] == BACKGROUND_MUSHROOM_4 || this._data[iRow, iColum] == BACKGROUND_MUSHROOM_5 || 
+					this._data[iRow, iColum] == BACKGROUND_SUN)
 				{
 					ballsTotal++;
 				}
@@ -377,8 +377,7 @@ public partial class StageData
 	}
 	
 	public int GetGatherTypeEx(int iindex) {	
-		int a = this._data[this.GetStageRow() + 2, iindex];
-		return a;
+		return this._data[this.GetStageRow() + 2, iindex];
 	}
 	
 	/// <summary>
@@ -653,16 +652,14 @@ public partial class StageData
 	
 	public bool IsBirthBall() {
 		// Row below the header, column 7.
-		int index = this._data[this.GetStageRow() + 1, 7];
-        return (index == BACKGROUND_BALL);
+		return this._data[this.GetStageRow() + 1, 7] == BACKGROUND_BALL;
 	}
 	
 	/// <summary>
 	/// iindex 1 maps to column 4, matching GetGatherType(iindex).
 	/// </summary>
 	public int GetGatherTarget(int iindex) {	
-		int a = this._data[this.GetStageRow(), 3 + iindex];	
-		return a;
+		return this._data[this.GetStageRow(), 3 + iindex];	
 	}
 	
 	/// <summary>
